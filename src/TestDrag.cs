@@ -23,7 +23,7 @@ public class TestDrag : MonoBehaviour {
 	void Update () {
 
 		screenSpace = Camera.main.WorldToScreenPoint(transform.position);
-		Vector3 curPosition = transform.position - Camera.main.ScreenToWorldPoint(new Vector3 (oPosition.position.x, oPosition.position.y, screenSpace.z));
+		Vector3 curPosition = transform.position - Camera.main.ScreenToWorldPoint(new Vector3 (0, 0, screenSpace.z));
 		if (curPosition.y < 0)
 						Application.LoadLevel ("ttt");
 		}

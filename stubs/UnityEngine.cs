@@ -53,7 +53,6 @@ namespace UnityEngine {
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 	}
-	// Nothing draws, so nothing reads a Rect.
 	public struct Rect { public Rect(float x, float y, float width, float height) {} }
 
 	// One orthographic camera centred on its transform; screen z is the distance from it.

@@ -49,6 +49,9 @@ public class Tests {
 		Program.Send(pants, "Start");
 		Program.Send(pants, "Update");
 		Assert.Null(Application.loadedLevelName);
+		Camera.main.transform.position = pants.transform.position = new Vector3(0, 1000, 0);
+		Program.Send(pants, "Update");
+		Assert.Null(Application.loadedLevelName);
 		pants.transform.position = new Vector3(0, -5, 0);
 		Program.Send(pants, "Update");
 		Assert.Equal("ttt", Application.loadedLevelName);
