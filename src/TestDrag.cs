@@ -78,38 +78,38 @@ public class TestDrag : MonoBehaviour {
 			if(curPosition.y < 0 && curPosition.y > -3.7f)//바지가 중간쯤에서는 2로 색칠 
 			{
 				// Each tag must be on an active object, or the lookup returns null.
-				GameObject paints2 = GameObject.FindGameObjectWithTag ("Pants2");
-				paints2.renderer.enabled = true;
+				GameObject pants2 = GameObject.FindGameObjectWithTag ("Pants2");
+				pants2.renderer.enabled = true;
 				
-				GameObject paints1 = GameObject.FindGameObjectWithTag ("Pants1");
-				paints1.renderer.enabled = false;
+				GameObject pants1 = GameObject.FindGameObjectWithTag ("Pants1");
+				pants1.renderer.enabled = false;
 				
-				GameObject paints3 = GameObject.FindGameObjectWithTag ("Pants3");
-				paints3.renderer.enabled = false;
+				GameObject pants3 = GameObject.FindGameObjectWithTag ("Pants3");
+				pants3.renderer.enabled = false;
 			}
 
 			else if(curPosition.y > 0)//바지가 위에 있을때는 1로 색칠 
 			{
-				GameObject paints2 = GameObject.FindGameObjectWithTag ("Pants2");
-				paints2.renderer.enabled = false;
+				GameObject pants2 = GameObject.FindGameObjectWithTag ("Pants2");
+				pants2.renderer.enabled = false;
 				
-				GameObject paints1 = GameObject.FindGameObjectWithTag ("Pants1");
-				paints1.renderer.enabled = true;
+				GameObject pants1 = GameObject.FindGameObjectWithTag ("Pants1");
+				pants1.renderer.enabled = true;
 				
-				GameObject paints3 = GameObject.FindGameObjectWithTag ("Pants3");
-				paints3.renderer.enabled = false;
+				GameObject pants3 = GameObject.FindGameObjectWithTag ("Pants3");
+				pants3.renderer.enabled = false;
 			}
 
 			else if(curPosition.y < -3.7f)//바지가 아래에 있을때는 3으로 색칠 
 			{
-				GameObject paints2 = GameObject.FindGameObjectWithTag ("Pants2");
-				paints2.renderer.enabled = false;
+				GameObject pants2 = GameObject.FindGameObjectWithTag ("Pants2");
+				pants2.renderer.enabled = false;
 				
-				GameObject paints1 = GameObject.FindGameObjectWithTag ("Pants1");
-				paints1.renderer.enabled = false;
+				GameObject pants1 = GameObject.FindGameObjectWithTag ("Pants1");
+				pants1.renderer.enabled = false;
 				
-				GameObject paints3 = GameObject.FindGameObjectWithTag ("Pants3");
-				paints3.renderer.enabled = true;
+				GameObject pants3 = GameObject.FindGameObjectWithTag ("Pants3");
+				pants3.renderer.enabled = true;
 			}
 
 			Debug.Log ("Orginal Position X = "+oPosition.position.x +"\nOrginal Position Y = "+oPosition.position.y );//오리지널 바지의 위치를 도움말 창에 출력 
